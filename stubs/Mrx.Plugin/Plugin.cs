@@ -1,7 +1,6 @@
-// Stand-in for the CAD host's API (Mrx.Plugin) and its main form's interface (MainFormWithIterface): it draws nothing, each call prints one line.
+// Stand-in for the CAD host's API and its main form's interface: it draws nothing, each call prints one line.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 namespace MainFormWithIterface
 {
     public interface IDrawMethod
@@ -15,30 +14,24 @@ namespace Mrx.Plugin
     {
         public double X, Y, Z;
         public Point(double x, double y, double z) { X = x; Y = y; Z = z; }
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###}, {2:0.###})", X, Y, Z);
+        public override string ToString() => FormattableString.Invariant($"({X:0.###}, {Y:0.###}, {Z:0.###})");
     }
     public static class CCreateObject
     {
         static ulong lastId;
         internal static ulong Print(string name, ulong id, params object[] args)
         {
-            Console.WriteLine((name + " " + id + " " + string.Join(" ", args)).TrimEnd());
-            return id;
+            Console.WriteLine(string.Join(" ", name, id, string.Join(" ", args)).TrimEnd()); return id;
         }
-        public static unsafe ulong CreatePline(ref Point first, int count, bool closed)
+        static unsafe string Read<T>(ref T first, int count) where T : unmanaged
         {
-            var pts = new object[count];
-            fixed (Point* p = &first)
-                for (int i = 0; i < count; i++) pts[i] = p[i];
-            return Print("CreatePline", ++lastId, string.Join(" ", pts), closed ? "closed" : "open");
+            var items = new object[count];
+            fixed (T* p = &first)
+                for (int i = 0; i < count; i++) items[i] = p[i];
+            return string.Join(" ", items);
         }
-        public static unsafe ulong LoftSolid(ref ulong firstId, int count)
-        {
-            var ids = new object[count];
-            fixed (ulong* p = &firstId)
-                for (int i = 0; i < count; i++) ids[i] = p[i];
-            return Print("LoftSolid", ++lastId, ids);
-        }
+        public static ulong CreatePline(ref Point first, int count, bool closed) => Print("CreatePline", ++lastId, Read(ref first, count), closed ? "closed" : "open");
+        public static ulong LoftSolid(ref ulong firstId, int count) => Print("LoftSolid", ++lastId, Read(ref firstId, count));
         public static void ObjectDelete(ulong id) => Print("ObjectDelete", id);
         public static void ObjectTransform_Z(ulong id, double angle) => Print("ObjectTransform_Z", id, angle);
         public static void ObjectMove(ulong id, Point from, Point to) => Print("ObjectMove", id, from, to);
