@@ -19,10 +19,7 @@ namespace Mrx.Plugin
     public static class CCreateObject
     {
         static ulong lastId;
-        internal static ulong Print(string name, ulong id, params object[] args)
-        {
-            Console.WriteLine(string.Join(" ", name, id, string.Join(" ", args)).TrimEnd()); return id;
-        }
+        internal static ulong Print(string name, ulong id, params object[] args) { Console.WriteLine(string.Join(" ", name, id, string.Join(" ", args)).TrimEnd()); return id; }
         static unsafe string Read<T>(ref T first, int count) where T : unmanaged
         {
             var items = new object[count];
