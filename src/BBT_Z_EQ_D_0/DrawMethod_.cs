@@ -16,7 +16,7 @@ namespace DrawMethod_BBT_Z_EQ_D_0
             {
                 double EQL = d["EQL"];double EQL1  = d["EQL1"];double BQL = d["BQL"];double EQH1  = d["EQH1"];double EQH2  = d["EQH2"];double EQH3  = d["EQH3"];double EQW1  = d["EQW1"];double EQW2 = d["EQW2"];double P = Math.Tan(d["P"] * Math.PI / 180);double W = d["W"];double A = d["a"] * Math.PI / 180;
                 double EQH = 5;
-                double Y5 = EQL - EQL1 - BQL; double Y6 = EQL1; double Y7 = Y5; double K = BQL / Math.Sin(A); double Z1 = EQH - (EQW1 - W) / Math.Sin(A) * P; double Z2 = EQH - (EQW1 - W) / Math.Sin(A) * P + EQW2 / Math.Sin(A) * P; double X = EQW1 * Math.Tan(Math.Abs(A - (Math.PI / 2))); double X1 = (EQW1 - EQW2) * Math.Tan(Math.Abs(A - (Math.PI / 2)));
+                double Y6 = EQL1; double Y7 = EQL - EQL1 - BQL; double K = BQL / Math.Sin(A); double Z1 = EQH - (EQW1 - W) / Math.Sin(A) * P; double Z2 = EQH - (EQW1 - W) / Math.Sin(A) * P + EQW2 / Math.Sin(A) * P; double X = EQW1 * Math.Tan(Math.Abs(A - (Math.PI / 2))); double X1 = (EQW1 - EQW2) * Math.Tan(Math.Abs(A - (Math.PI / 2)));
                 double X2 = d["x"];double Y2 = d["y"];double Z3 = d["z"];var BPJ = d["北偏角"];
                 Point[] pts1 = new[]
                 {
