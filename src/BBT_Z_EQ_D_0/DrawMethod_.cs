@@ -17,7 +17,7 @@ namespace DrawMethod_BBT_Z_EQ_D_0
                 double EQL = d["EQL"];double EQL1  = d["EQL1"];double BQL = d["BQL"];double EQH1  = d["EQH1"];double EQH2  = d["EQH2"];double EQH3  = d["EQH3"];double EQW1  = d["EQW1"];double EQW2 = d["EQW2"];double P = Math.Tan(d["P"] * Math.PI / 180);double W = d["W"];double A = d["a"] * Math.PI / 180;
                 double EQH = 5;
                 double Y6 = EQL1; double Y7 = EQL - EQL1 - BQL; double K = BQL / Math.Sin(A); double Z1 = EQH - (EQW1 - W) / Math.Sin(A) * P; double Z2 = EQH - (EQW1 - W) / Math.Sin(A) * P + EQW2 / Math.Sin(A) * P; double X = EQW1 * Math.Tan(Math.Abs(A - (Math.PI / 2))); double X1 = (EQW1 - EQW2) * Math.Tan(Math.Abs(A - (Math.PI / 2)));
-                double X2 = d["x"];double Y2 = d["y"];double Z3 = d["z"];var BPJ = d["北偏角"];
+                double x = d["x"];double y = d["y"];double z = d["z"];var BPJ = d["北偏角"];
                 Point[] pts1 = new[]
                 {
                     new Point(-EQW1, X - K - Y6 - Y7, Z1 + EQH3 - EQH),
@@ -40,7 +40,7 @@ namespace DrawMethod_BBT_Z_EQ_D_0
                 CCreateObject.ObjectDelete(id0);
                 CCreateObject.ObjectDelete(id1);
                 CCreateObject.ObjectTransform_Z(id, BPJ);
-                CCreateObject.ObjectMove(id, new Point(), new Point(X2, Y2, Z3));
+                CCreateObject.ObjectMove(id, new Point(), new Point(x, y, z));
                 foreach (var kv in s)
                 {
                     AddXData(id, kv.Key, kv.Value);
